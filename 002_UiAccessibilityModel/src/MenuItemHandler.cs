@@ -50,7 +50,7 @@ namespace UiAccessibilityModel
             menuItem.ShortcutKeys = shortCutKeys;
 
             // Add the shortcut key information to the AccessibleName
-            menuItem.AccessibleName = this.RemoveAmpersant(text) + " " + shortCutKeysString;
+            menuItem.AccessibleName = this.RemoveAmpersand(text) + " " + shortCutKeysString;
         }
 
         public string KeysToString(Keys keys)
@@ -91,7 +91,7 @@ namespace UiAccessibilityModel
         /// A null caption is returned unchanged; otherwise every "&amp;" accelerator marker is
         /// removed, including doubled ones.
         /// </summary>
-        private string RemoveAmpersant(string s)
+        private string RemoveAmpersand(string s)
         {
             if (s == null)
                 return s;
