@@ -81,9 +81,7 @@ namespace UiAccessibilityModel
 
                 // Modifiers always come in the order control, alt, shift, each followed by "+",
                 // e.g. Ctrl+Shift+S gives "CONTROL+SHIFT+S" with default names.
-                string keyString = control + alt + shift + character;
-
-                return keyString;
+                return control + alt + shift + character;
             }
         }
 
